@@ -1,0 +1,12 @@
+using System;
+
+namespace QfmCommon.Exceptions
+{
+    public class QfmArgumentException : ArgumentException
+    {
+        public QfmArgumentException(string message)
+            : base(message)
+        {
+        }
+    }
+}
