@@ -136,7 +136,6 @@ namespace QfmController
             if (manager.ClientGroups.Contains(Properties.Resources.QBPriorGroup2013)) { manager.ReplaceGroup(Properties.Resources.QBPriorGroup2013, Properties.Resources.QBPriorGroup); }
             if (manager.ClientGroups.Contains(Properties.Resources.QBPriorGroup2012)) { manager.ReplaceGroup(Properties.Resources.QBPriorGroup2012, Properties.Resources.QBPriorGroup); }
             if (manager.ClientGroups.Contains(Properties.Resources.QBPriorGroup2011)) { manager.ReplaceGroup(Properties.Resources.QBPriorGroup2011, Properties.Resources.QBPriorGroup); }
-            if (manager.ClientGroups.Contains(Properties.Resources.QB2017Group)) { manager.ReplaceGroup(Properties.Resources.QB2017Group, Properties.Resources.QBPriorGroup); }
             if (manager.ClientGroups.Contains(Properties.Resources.QB2016Group)) { manager.ReplaceGroup(Properties.Resources.QB2016Group, Properties.Resources.QBPriorGroup); }
             if (manager.ClientGroups.Contains(Properties.Resources.QB2015Group)) { manager.ReplaceGroup(Properties.Resources.QB2015Group, Properties.Resources.QBPriorGroup); }
             if (manager.ClientGroups.Contains(Properties.Resources.QB2014Group)) { manager.ReplaceGroup(Properties.Resources.QB2014Group, Properties.Resources.QBPriorGroup); }

@@ -51,8 +51,10 @@ namespace QfmController.Tests
         [Fact]
         public void UpdateGroupsFoldsOldGroupsIntoThePriorGroupOnce()
         {
-            // two old groups with clients, one of them already in the prior group
+            // two old groups with clients, one of them already in the prior group, and the current 2017 group
             ClientManager manager = new ClientManager();
+            manager.ClientGroups.Add(new ClientGroup(false, false, Resources.QB2017Group));
+            manager.ClientGroups[Resources.QB2017Group].ClientNames.Add("Delta");
             ClientGroup group2016 = new ClientGroup(false, false, Resources.QB2016Group);
             group2016.ClientNames.AddRange(new[] { "Alpha", "Beta" });
             ClientGroup priorGroup2018 = new ClientGroup(false, false, Resources.QBPriorGroup2018);
@@ -68,6 +70,7 @@ namespace QfmController.Tests
             Assert.False(manager.ClientGroups.Contains(Resources.QB2016Group));
             Assert.False(manager.ClientGroups.Contains(Resources.QBPriorGroup2018));
             Assert.Equal(new[] { "Alpha", "Beta", "Gamma" }, ClientsOf(manager, Resources.QBPriorGroup));
+            Assert.Equal(new[] { "Delta" }, ClientsOf(manager, Resources.QB2017Group));
         }
 
         [Fact]
