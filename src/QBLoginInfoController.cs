@@ -88,7 +88,7 @@ namespace QfmController
                 transfersInProgress.Add(transfer);
             }
 
-            return transfer._PipeServerHandle;
+            return transfer.pipeClientHandle;
         }
 
         private void ClearTimedOutTransfers()
@@ -133,7 +133,7 @@ namespace QfmController
             internal DateTime timeOpened;
             internal byte[] qbLoginInfo;
 
-            public string _PipeServerHandle = "";
+            public string pipeClientHandle = "";
 
             internal QBFileLoginInfoTransfer(string name, byte[] loginInfo)
             {
@@ -165,7 +165,7 @@ namespace QfmController
                                                                PIPE_BUFFER_SIZE,
                                                                pipeSecurity);
 
-                    _PipeServerHandle = pipeServer.GetClientHandleAsString();
+                    pipeClientHandle = pipeServer.GetClientHandleAsString();
 
                     //Setup Thread
                     pipeThread = new Thread(SendLoginInfoToQB);
