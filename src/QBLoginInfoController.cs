@@ -187,7 +187,7 @@ namespace QfmController
                     throw new QfmInvalidOperationException("Not ready to start transfer");
                 }
 
-                //Start the thread, set for-the-register timestamp
+                //Start the thread, set the timestamp the timeout is counted from
                 timeOpened = DateTime.Now;
                 pipeThread.Start();
             }
